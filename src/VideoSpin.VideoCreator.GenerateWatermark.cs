@@ -7,7 +7,7 @@ using System.Threading;
 namespace VideoSpin.VideoCreator
 {
    /// <summary>
-   /// Builds data\logo.png and the ffmpeg overlay filter in water. water stays empty if building
+   /// Builds data/logo.png and the ffmpeg overlay filter in water. water stays empty if building
    /// fails.
    /// </summary>
    class GenerateWatermark
@@ -47,7 +47,7 @@ namespace VideoSpin.VideoCreator
            grr.DrawString(tttt, f, Brushes.White, new PointF(width / 2, 1), stringFormat);
            grr.Save();
 
-           image1.Save("data\\logo.png", System.Drawing.Imaging.ImageFormat.Png);
+           image1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
 
            image1.Dispose();
        }
@@ -115,8 +115,8 @@ namespace VideoSpin.VideoCreator
                    bm_source1.Dispose();
                    // The logo is saved as PNG whatever the source format, so the extension read
                    // below is always png.
-                   bm_dest1.Save("data\\logo.png", System.Drawing.Imaging.ImageFormat.Png);
-                   logo = "data\\logo.png";
+                   bm_dest1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
+                   logo = "data/logo.png";
                    bm_dest1.Dispose();
                }
                else
@@ -125,13 +125,13 @@ namespace VideoSpin.VideoCreator
                    // was asked for.
                    parameter1 = "0";
                    parameter2 = "0";
-                   Bitmap bm_dest1 = new Bitmap("data\\watermark.png");
+                   Bitmap bm_dest1 = new Bitmap("data/watermark.png");
                    Graphics gr_dest1 = Graphics.FromImage(bm_dest1);
                    gr_dest1.DrawRectangle(new Pen(col()), new Rectangle(0, 0, 1, 1));
                    gr_dest1.DrawRectangle(new Pen(col()), new Rectangle(0, 1, 1, 1));
                    gr_dest1.Save();
-                   bm_dest1.Save("data\\logo.png", System.Drawing.Imaging.ImageFormat.Png);
-                   logo = "data\\logo.png";
+                   bm_dest1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
+                   logo = "data/logo.png";
                    bm_dest1.Dispose();
                }
                String LogoFormato1 = Path.GetExtension(logo).Replace(".", "").ToLower();

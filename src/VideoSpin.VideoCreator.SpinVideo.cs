@@ -14,7 +14,7 @@ namespace VideoSpin.VideoCreator
    class SpinVideo
     {
 
-       private bool error = false;
+       public bool error = false;
        private double width = 0;
        private double height = 0;
 
@@ -54,7 +54,7 @@ namespace VideoSpin.VideoCreator
                // These probes run ffmpeg with only an input, so its stderr holds the stream and
                // duration listing.
                var resu = GetOutput(file);
-               var resu2 = GetOutput(ofile);
+               var resu2 = GetOutput(audio_file);
              
                GetSize(resu);
                    // Durations are whole seconds from GetLength, and an unreadable one counts as
@@ -68,7 +68,7 @@ namespace VideoSpin.VideoCreator
                    }
                if (resu.IndexOf("Stream #0.1") != -1)
                {
-                   change_audio_line = " -i \"" + audio_file + "\" -acodec copy " + apennd_shortest;
+                   change_audio_line = " -i \"" + audio_file + "\" -map 0.0 -map 1.0 -acodec copy " + apennd_shortest;
                }
                else
                {
@@ -81,11 +81,11 @@ namespace VideoSpin.VideoCreator
 
            // -y overwrites an existing output without prompting.
            string parameters = "-i \""+file+"\""+ watermark_filter_line + change_audio_line+" -y -sameq \"" + ofile + "\"";
-           System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo(Form1.currentDir + "\\data\\ffmpeg.exe", parameters);
+           System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo(Form1.currentDir + "/data/ffmpeg.exe", parameters);
            System.Diagnostics.Process proc = new System.Diagnostics.Process();
 
 
-           // Relative paths in the filter, such as data\logo.png, resolve against this directory.
+           // Relative paths in the filter, such as data/logo.png, resolve against this directory.
            procStartInfo.WorkingDirectory = Directory.GetCurrentDirectory();
            procStartInfo.CreateNoWindow = true;
            procStartInfo.UseShellExecute = false;
@@ -186,7 +186,7 @@ private string GetOutput(string video_file)
            {
 
                ProcessStartInfo psi = new ProcessStartInfo();
-               psi.FileName = Form1.currentDir + "\\data\\ffmpeg.exe";
+               psi.FileName = Form1.currentDir + "/data/ffmpeg.exe";
                psi.Arguments = "-i \"" + video_file + "\"";
                psi.RedirectStandardError = true;
                psi.UseShellExecute = false;
