@@ -39,6 +39,7 @@ namespace VideoSpin.VideoCreator
 
 
            Bitmap image1 = new Bitmap(width, height);
+           grr.Dispose();
            bitmap.Dispose();
 
            grr = Graphics.FromImage((Image)image1);
@@ -49,7 +50,10 @@ namespace VideoSpin.VideoCreator
 
            image1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
 
+           grr.Dispose();
            image1.Dispose();
+           f.Dispose();
+           stringFormat.Dispose();
        }
        public GenerateWatermark(string logoFile,int position)
        {
@@ -110,7 +114,8 @@ namespace VideoSpin.VideoCreator
 
                    // Recolouring the corner pixels at random makes each saved logo differ from the
                    // last.
-                   gr_dest1.DrawRectangle(new Pen(col()), new Rectangle(0, 0, 1, 1));
+                   using (Pen pen = new Pen(col())) gr_dest1.DrawRectangle(pen, new Rectangle(0, 0, 1, 1));
+                   gr_dest1.Dispose();
 
                    bm_source1.Dispose();
                    // The logo is saved as PNG whatever the source format, so the extension read
@@ -127,9 +132,10 @@ namespace VideoSpin.VideoCreator
                    parameter2 = "0";
                    Bitmap bm_dest1 = new Bitmap("data/watermark.png");
                    Graphics gr_dest1 = Graphics.FromImage(bm_dest1);
-                   gr_dest1.DrawRectangle(new Pen(col()), new Rectangle(0, 0, 1, 1));
-                   gr_dest1.DrawRectangle(new Pen(col()), new Rectangle(0, 1, 1, 1));
+                   using (Pen pen = new Pen(col())) gr_dest1.DrawRectangle(pen, new Rectangle(0, 0, 1, 1));
+                   using (Pen pen = new Pen(col())) gr_dest1.DrawRectangle(pen, new Rectangle(0, 1, 1, 1));
                    gr_dest1.Save();
+                   gr_dest1.Dispose();
                    bm_dest1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
                    logo = "data/logo.png";
                    bm_dest1.Dispose();
@@ -157,11 +163,11 @@ namespace VideoSpin.VideoCreator
             // and the sleeps give the clock time to move between channels.
             Random getco = new Random();
             int R = getco.Next(255);
-            getco = new Random();
             Thread.Sleep(10);
-            int G = getco.Next(255);
             getco = new Random();
+            int G = getco.Next(255);
             Thread.Sleep(12);
+            getco = new Random();
             int B = getco.Next(255);
             Thread.Sleep(9);
             Color ir2 = Color.FromArgb(255, R, G, B);

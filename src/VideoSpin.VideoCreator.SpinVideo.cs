@@ -102,6 +102,7 @@ namespace VideoSpin.VideoCreator
            // Only exit code 1 is checked here. A missing output, or one under 100 bytes, also
            // counts as failure.
            if (proc.ExitCode == 1) error = true;
+           proc.Dispose();
 
                if (System.IO.File.Exists(ofile))
                {
@@ -127,10 +128,11 @@ namespace VideoSpin.VideoCreator
 
                string resu = result;
                // Searching from "Video:" keeps the match on the video stream's resolution rather
-               // than on an earlier WxH in the listing.
+               // than on an earlier WxH in the listing. A width never starts with 0, which skips a
+               // codec tag such as 0x31637661.
                if (resu.Contains("Video:")) resu = resu.Substring(resu.IndexOf("Video:"));
 
-               found = Regex.Match(resu, @"\d+x\d+", RegexOptions.Singleline).Groups[0].Value;
+               found = Regex.Match(resu, @"[1-9]\d*x\d+", RegexOptions.Singleline).Groups[0].Value;
 
 
 
@@ -173,7 +175,7 @@ namespace VideoSpin.VideoCreator
                           // far.
                           length = int.Parse(duration.Split(new char[] { ':' })[0]) * 3600;
                           length += (int.Parse(duration.Split(new char[] { ':' })[1]) * 60);
-                          length += (int)double.Parse(duration.Split(new char[] { ':' })[2]);
+                          length += (int)double.Parse(duration.Split(new char[] { ':' })[2], System.Globalization.CultureInfo.InvariantCulture);
                       }catch(Exception er){}
                   }
 
@@ -194,7 +196,10 @@ private string GetOutput(string video_file)
                psi.WindowStyle = ProcessWindowStyle.Hidden;
                Process process = Process.Start(psi);
                StreamReader errorreader = process.StandardError;
-               return(errorreader.ReadToEnd());
+               string output = errorreader.ReadToEnd();
+               process.WaitForExit();
+               process.Dispose();
+               return(output);
            }
            catch (Exception ee) { return ""; }
            

@@ -115,6 +115,11 @@ namespace VideoSpin.Tests
             var spin = new SpinVideo(true, video, Path.Combine(dir, "length.mp4"), false, "", false, "", 0, false, "", false, false);
             Assert.Equal(90, spin.GetLength("  Duration: 00:01:30.50, start: 0.000000"));
             Assert.Equal(0, spin.GetLength("No such file or directory"));
+            // ffmpeg writes the seconds with a '.', whatever the user's culture.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Assert.Equal(90, spin.GetLength("  Duration: 00:01:30.50, start: 0.000000")); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
     }
 }
