@@ -20,9 +20,8 @@ namespace VideoSpin.VideoCreator
        public GenerateWatermark(string text, int dimension,string ddd)
        {
           
-           string tttt = text;
 
-           tttt = tttt.Replace("#", "\n");
+           text = text.Replace("#", "\n");
            Font f = new Font(FontFamily.GenericSansSerif, dimension, FontStyle.Regular, GraphicsUnit.Pixel);
 
            // This bitmap is used only to measure the text, so the real bitmap can be sized to fit
@@ -32,8 +31,8 @@ namespace VideoSpin.VideoCreator
            var grr = Graphics.FromImage(bitmap);
            StringFormat stringFormat = new StringFormat();
            stringFormat.Alignment = StringAlignment.Center;
-           int width = (int)grr.MeasureString(tttt,f).Width;
-           int height = (int)grr.MeasureString(tttt, f).Height;
+           int width = (int)grr.MeasureString(text,f).Width;
+           int height = (int)grr.MeasureString(text, f).Height;
 
 
 
@@ -42,10 +41,10 @@ namespace VideoSpin.VideoCreator
            grr.Dispose();
            bitmap.Dispose();
 
-           grr = Graphics.FromImage((Image)image1);
+           grr = Graphics.FromImage(image1);
            grr.Clear(Color.Black);
            // The text is centred on the horizontal midpoint, white on black.
-           grr.DrawString(tttt, f, Brushes.White, new PointF(width / 2, 1), stringFormat);
+           grr.DrawString(text, f, Brushes.White, new PointF(width / 2, 1), stringFormat);
            grr.Save();
 
            image1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
@@ -97,7 +96,6 @@ namespace VideoSpin.VideoCreator
                if (logoFile != "")
                {
 
-                   string ext = Path.GetExtension(logo);
 
 
 
@@ -170,8 +168,7 @@ namespace VideoSpin.VideoCreator
             getco = new Random();
             int B = getco.Next(255);
             Thread.Sleep(9);
-            Color ir2 = Color.FromArgb(255, R, G, B);
-            return ir2;
+            return Color.FromArgb(255, R, G, B);
         }
     }
 }

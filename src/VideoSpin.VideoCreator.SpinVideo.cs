@@ -106,8 +106,7 @@ namespace VideoSpin.VideoCreator
 
                if (System.IO.File.Exists(ofile))
                {
-                   FileInfo fff = new FileInfo(ofile);
-                   if (fff.Length < 100) error = true;
+                   if (new FileInfo(ofile).Length < 100) error = true;
                }
                else
                {
@@ -126,13 +125,12 @@ namespace VideoSpin.VideoCreator
            try
            {
 
-               string resu = result;
                // Searching from "Video:" keeps the match on the video stream's resolution rather
                // than on an earlier WxH in the listing. A width never starts with 0, which skips a
                // codec tag such as 0x31637661.
-               if (resu.Contains("Video:")) resu = resu.Substring(resu.IndexOf("Video:"));
+               if (result.Contains("Video:")) result = result.Substring(result.IndexOf("Video:"));
 
-               found = Regex.Match(resu, @"[1-9]\d*x\d+", RegexOptions.Singleline).Groups[0].Value;
+               found = Regex.Match(result, @"[1-9]\d*x\d+", RegexOptions.Singleline).Groups[0].Value;
 
 
 
@@ -151,10 +149,8 @@ namespace VideoSpin.VideoCreator
          
 
        }
-       public int GetLength(string path)
+       public int GetLength(string file_contents)
        {
-           string inputvideo = path;
-           string file_contents = inputvideo;
            if (file_contents == "") if (file_contents.Contains("Invalid data found when processing input") == true
               || file_contents.Contains("could not find codec parameters") == true) return 0;
            string duration="";
