@@ -50,29 +50,29 @@ namespace VideoSpin.VideoCreator
            
            if (audio_file != "" && change_audio == true)
            {
-               string apennd_shortest = "";
+               string append_shortest = "";
                // These probes run ffmpeg with only an input, so its stderr holds the stream and
                // duration listing.
-               var resu = GetOutput(file);
-               var resu2 = GetOutput(audio_file);
+               var video_info = GetOutput(file);
+               var audio_info = GetOutput(audio_file);
              
-               GetSize(resu);
+               GetSize(video_info);
                    // Durations are whole seconds from GetLength, and an unreadable one counts as
                    // 0.
-                   if ( GetLength(resu) < GetLength(resu2) )
+                   if ( GetLength(video_info) < GetLength(audio_info) )
                    {
 
 
                     // With -shortest, ffmpeg stops at the end of the shortest input.
-                    apennd_shortest+="-shortest ";
+                    append_shortest+="-shortest ";
                    }
-               if (resu.IndexOf("Stream #0.1") != -1)
+               if (video_info.IndexOf("Stream #0.1") != -1)
                {
-                   change_audio_line = " -i \"" + audio_file + "\" -map 0.0 -map 1.0 -acodec copy " + apennd_shortest;
+                   change_audio_line = " -i \"" + audio_file + "\" -map 0.0 -map 1.0 -acodec copy " + append_shortest;
                }
                else
                {
-                   change_audio_line = " -i \"" + audio_file + "\" -acodec copy " + apennd_shortest;
+                   change_audio_line = " -i \"" + audio_file + "\" -acodec copy " + append_shortest;
                }
            }
 
@@ -204,7 +204,7 @@ private string GetOutput(string video_file)
        {
            // The copy overwrites an existing output.
            File.Copy(file, ofile, true);
-           using (FileStream ee = new FileStream(ofile, FileMode.Append, FileAccess.Write))
+           using (FileStream stream = new FileStream(ofile, FileMode.Append, FileAccess.Write))
            {
 
                Random rnd = new Random();
@@ -212,7 +212,7 @@ private string GetOutput(string video_file)
                // 4 bytes.
                byte[] byteData = BitConverter.GetBytes(rnd.Next(0, 99999) + rnd.Next(0, 5175715));
 
-               ee.Write(byteData, 0, byteData.Length);
+               stream.Write(byteData, 0, byteData.Length);
 
            }
        }
