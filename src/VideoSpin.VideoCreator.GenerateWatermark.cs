@@ -28,28 +28,28 @@ namespace VideoSpin.VideoCreator
            // it.
            var bitmap = new Bitmap(100, 100); // dummy bitmap
 
-           var grr = Graphics.FromImage(bitmap);
+           var graphics = Graphics.FromImage(bitmap);
            StringFormat stringFormat = new StringFormat();
            stringFormat.Alignment = StringAlignment.Center;
-           int width = (int)grr.MeasureString(text,f).Width;
-           int height = (int)grr.MeasureString(text, f).Height;
+           int width = (int)graphics.MeasureString(text,f).Width;
+           int height = (int)graphics.MeasureString(text, f).Height;
 
 
 
 
            Bitmap image1 = new Bitmap(width, height);
-           grr.Dispose();
+           graphics.Dispose();
            bitmap.Dispose();
 
-           grr = Graphics.FromImage(image1);
-           grr.Clear(Color.Black);
+           graphics = Graphics.FromImage(image1);
+           graphics.Clear(Color.Black);
            // The text is centred on the horizontal midpoint, white on black.
-           grr.DrawString(text, f, Brushes.White, new PointF(width / 2, 1), stringFormat);
-           grr.Save();
+           graphics.DrawString(text, f, Brushes.White, new PointF(width / 2, 1), stringFormat);
+           graphics.Save();
 
            image1.Save("data/logo.png", System.Drawing.Imaging.ImageFormat.Png);
 
-           grr.Dispose();
+           graphics.Dispose();
            image1.Dispose();
            f.Dispose();
            stringFormat.Dispose();
@@ -61,31 +61,31 @@ namespace VideoSpin.VideoCreator
        }
        public void generate_now(string logoFile, int position)
        {
-           string parameter1 = "";
+           string overlay_x = "";
 
-           string parameter2 = ""; 
+           string overlay_y = ""; 
 
            // Positions 0 to 3 are top-left, top-right, bottom-left and bottom-right, each 10
            // pixels in. Any other value leaves x and y empty.
            if (position == 0)
            {
-               parameter1 = "10";
-               parameter2 = "10";
+               overlay_x = "10";
+               overlay_y = "10";
            }
            if (position == 1)
            {
-               parameter1 = "main_w-overlay_w-10";
-               parameter2 = "10";
+               overlay_x = "main_w-overlay_w-10";
+               overlay_y = "10";
            }
            if (position == 2)
            {
-               parameter1 = "10";
-               parameter2 = "main_h-overlay_h-10";
+               overlay_x = "10";
+               overlay_y = "main_h-overlay_h-10";
            }
            if (position == 3)
            {
-               parameter1 = "main_w-overlay_w-10";
-               parameter2 = "main_h-overlay_h-10";
+               overlay_x = "main_w-overlay_w-10";
+               overlay_y = "main_h-overlay_h-10";
            }
 
            try
@@ -126,8 +126,8 @@ namespace VideoSpin.VideoCreator
                {
                    // The built-in watermark always goes at the top-left corner, whatever position
                    // was asked for.
-                   parameter1 = "0";
-                   parameter2 = "0";
+                   overlay_x = "0";
+                   overlay_y = "0";
                    Bitmap bm_dest1 = new Bitmap("data/watermark.png");
                    Graphics gr_dest1 = Graphics.FromImage(bm_dest1);
                    using (Pen pen = new Pen(col())) gr_dest1.DrawRectangle(pen, new Rectangle(0, 0, 1, 1));
@@ -142,7 +142,7 @@ namespace VideoSpin.VideoCreator
 
                // The filter paths are relative, so ffmpeg must run with the same working
                // directory.
-               water = " -vfilters \"movie=0:" + LogoFormato1 + ":'" + logo + "' [logo]; [in][logo] overlay=" + parameter1 + ":" + parameter2 + ":1 [out]\" ";
+               water = " -vfilters \"movie=0:" + LogoFormato1 + ":'" + logo + "' [logo]; [in][logo] overlay=" + overlay_x + ":" + overlay_y + ":1 [out]\" ";
 
 
            }
@@ -159,14 +159,14 @@ namespace VideoSpin.VideoCreator
 
             // Next(255) gives 0 to 254 per channel. Each channel gets a new clock-seeded Random,
             // and the sleeps give the clock time to move between channels.
-            Random getco = new Random();
-            int R = getco.Next(255);
+            Random random = new Random();
+            int R = random.Next(255);
             Thread.Sleep(10);
-            getco = new Random();
-            int G = getco.Next(255);
+            random = new Random();
+            int G = random.Next(255);
             Thread.Sleep(12);
-            getco = new Random();
-            int B = getco.Next(255);
+            random = new Random();
+            int B = random.Next(255);
             Thread.Sleep(9);
             return Color.FromArgb(255, R, G, B);
         }
